@@ -35,4 +35,14 @@ public class PageTests
         Assert.Equal(new DateTime(2026, 12, 1), DataConverter.CDate("2026-12-01"));
         Assert.True((DateTime.Now - DataConverter.CDate("not a date")).TotalSeconds < 5);
     }
+
+    [Fact]
+    public void ChineseNumerals()
+    {
+        string[] expected = { "一", "十", "十二", "二十", "一百零五" };
+        int[] numbers = { 1, 10, 12, 20, 105 };
+        for (int i = 0; i < numbers.Length; i++)
+            Assert.Equal(expected[i], new GetChineseNum(numbers[i].ToString(), "1").GetChinNum());
+        Assert.Equal("壹佰零伍", new GetChineseNum("105", "2").GetChinNum());
+    }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
 using Mono.Data.Sqlite;
 
 namespace EvreTix.Components
@@ -29,6 +31,27 @@ namespace EvreTix.Components
                 dt.Load(cmd.ExecuteReader());
                 return dt;
             }
+        }
+        /// <summary>
+        /// 第一行按列名填入同名属性；没有行时各属性保持默认值
+        /// </summary>
+        public static T ExecuteModel<T>(string sql, params object[] values) where T : new()
+        {
+            T mod = new T();
+            DataTable dt = ExecuteTable(sql, values);
+            if (dt.Rows.Count > 0)
+            {
+                foreach (DataColumn col in dt.Columns)
+                {
+                    PropertyInfo p = typeof(T).GetProperty(col.ColumnName, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance);
+                    object value = dt.Rows[0][col];
+                    if (p != null && value != DBNull.Value)
+                    {
+                        p.SetValue(mod, Convert.ChangeType(value, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+                    }
+                }
+            }
+            return mod;
         }
         public static int ExecuteNonQuery(string sql, params object[] values)
         {

@@ -90,7 +90,7 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
             if (mod != null && mod.ID > 0)
             {
                 List<int> nlist = new List<int>();
-                string[] idArr = mod.QuestionIDs.Split(',');
+                string[] idArr = mod.QuestionIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 if (idArr != null && idArr.Length > 0)
                     for (int i = 0; i < idArr.Length; i++)
                         if (!nlist.Contains(DataConverter.CLng(idArr[i])))
@@ -156,7 +156,7 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
                     case 3://判断
                         str = mod.p_Content + "\n<div align='left'>"
                             + "<input type='radio' id='Sel" + id + "1' name='Selrds" + id + "' value='0' onclick=\"GetAnswer('" + myid + "','" + id + "','this.value')\"/>错误"
-                            + "&nbsp;<input type='radio' id='Sel" + id + "1' name='Sel" + id + "' value='1' onclick=\"GetAnswer('" + myid + "','" + id + "','this.value')\" />正确</div>";
+                            + "&nbsp;<input type='radio' id='Sel" + id + "1' name='Selrds" + id + "' value='1' onclick=\"GetAnswer('" + myid + "','" + id + "','this.value')\" />正确</div>";
                         break;
                     case 4: //填空题
                         text = "";
@@ -165,7 +165,7 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
                         {
                             for (int i = 0; i < content.Length; i++)
                             {
-                               text += content[i] + "<input id='Sel" + id + (i + 1) + "' name='Seltxt" + id + (i + 1) + "' type='text' onblur=\"GetAnswer('" + myid + "','" + id + "','this.value')\"/>";
+                               text += content[i] + (i < content.Length - 1 ? "<input id='Sel" + id + (i + 1) + "' name='Seltxt" + id + (i + 1) + "' type='text' onblur=\"GetAnswer('" + myid + "','" + id + "','this.value')\"/>" : "");
                             }
                         }
                         str = text;

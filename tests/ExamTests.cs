@@ -1,0 +1,42 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using EvreTix.BLL;
+using Xunit;
+
+public class ExamTests
+{
+    Site site = new Site();
+
+    string OpenPaper()
+    {
+        site.Get("User/Questions/ExamDetail.aspx?ID=1&sid=1");
+        return site.Post("txtName", "student", "txtPwd", "123456", "btnLogin", "登录");
+    }
+
+    [Fact]
+    public void MemberLogin()
+    {
+        Assert.Contains("id=\"txtName\"", site.Get("User/Questions/ExamDetail.aspx?ID=1&sid=1"));
+        Assert.Contains("ReturnUrl=", site.Uri.Query);
+        Assert.Contains("用户名或密码错误", site.Post("txtName", "student", "txtPwd", "wrong", "btnLogin", "登录"));
+        Assert.Contains("操作系统期末考试", site.Post("txtName", "student", "txtPwd", "123456", "btnLogin", "登录"));
+        Assert.EndsWith("ExamDetail.aspx?ID=1&sid=1", site.Uri.PathAndQuery);
+    }
+
+    [Fact]
+    public void PaperShowsEveryQuestionAndRecordsThem()
+    {
+        string html = OpenPaper();
+        Assert.Contains("总分：30 分，共 6 题", html);
+        foreach (string heading in new[] { "一、单选题", "二、多选题", "三、判断题", "四、填空题", "五、问答题", "六、综合题" })
+            Assert.Contains(heading, html);
+        Assert.Equal(3, Regex.Matches(html, "type='radio' id='Sel1\\d' name='Selrd1'").Count);
+        Assert.Equal(4, Regex.Matches(html, "type='checkbox' id='Sel2\\d' name='Selcb2'").Count);
+        Assert.Equal(2, Regex.Matches(html, "name='Selrds3'").Count);
+        Assert.Equal(2, Regex.Matches(html, "name='Seltxt4\\d'").Count);
+        Assert.Contains("<textarea id='Sel51'", html);
+        Assert.Contains("name='Selrd7'", html);
+        Assert.Equal(2, Regex.Matches(html, "name='Selrds8'").Count);
+        Assert.Equal("1,2,3,4,5,6", string.Join(",", new B_ScoreStatics().GetSelect(1).QuestionIDs.Split(',').OrderBy(id => id)));
+    }
+}
