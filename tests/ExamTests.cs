@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using EvreTix.BLL;
+using EvreTix.Model;
 using Xunit;
 
 public class ExamTests
@@ -11,6 +15,11 @@ public class ExamTests
     {
         site.Get("User/Questions/ExamDetail.aspx?ID=1&sid=1");
         return site.Post("txtName", "student", "txtPwd", "123456", "btnLogin", "登录");
+    }
+
+    void Answer(string qid, string answer)
+    {
+        site.Client.PostAsync("User/Questions/Answer.ashx", new FormUrlEncodedContent(new Dictionary<string, string> { { "qid", qid }, { "answer", answer } })).Result.EnsureSuccessStatusCode();
     }
 
     [Fact]
@@ -38,5 +47,27 @@ public class ExamTests
         Assert.Contains("name='Selrd7'", html);
         Assert.Equal(2, Regex.Matches(html, "name='Selrds8'").Count);
         Assert.Equal("1,2,3,4,5,6", string.Join(",", new B_ScoreStatics().GetSelect(1).QuestionIDs.Split(',').OrderBy(id => id)));
+    }
+
+    [Fact]
+    public void AnswersAreHandedIn()
+    {
+        OpenPaper();
+        Answer("1", "A");
+        Answer("2", "A,C");
+        Answer("4", "中央处理器,随机存取存储器");
+        Answer("1", "B");
+        Assert.Contains("交卷成功！", site.Post("btnSub", "交卷"));
+        M_ScoreStatics mod = new B_ScoreStatics().GetSelect(1);
+        Assert.Equal("2:A,C|4:中央处理器,随机存取存储器|1:B", mod.Answer);
+        Assert.True(mod.ExamTime > DateTime.Now.AddMinutes(-1));
+    }
+
+    [Fact]
+    public void HandingInNothingSavesNothing()
+    {
+        OpenPaper();
+        Assert.DoesNotContain("交卷成功", site.Post("btnSub", "交卷"));
+        Assert.Null(new B_ScoreStatics().GetSelect(1).ExamTime);
     }
 }

@@ -17,7 +17,7 @@ using Xunit;
 public class Site
 {
     static readonly string AppData = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src/App_Data/");
-    readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
+    public readonly HttpClient Client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
     public Uri Uri;
     string html;
 
@@ -28,7 +28,7 @@ public class Site
     }
     public string Get(string url)
     {
-        return Send(client.GetAsync(url));
+        return Send(Client.GetAsync(url));
     }
     /// <summary>
     /// 回发上次得到的页面：带上它的 __VIEWSTATE 等隐藏字段和给出的字段（名、值交替）
@@ -40,7 +40,7 @@ public class Site
             form.Add(new KeyValuePair<string, string>(m.Groups[1].Value, m.Groups[2].Value));
         for (int i = 0; i < fields.Length; i += 2)
             form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
-        return Send(client.PostAsync(Uri, new FormUrlEncodedContent(form)));
+        return Send(Client.PostAsync(Uri, new FormUrlEncodedContent(form)));
     }
     string Send(Task<HttpResponseMessage> request)
     {

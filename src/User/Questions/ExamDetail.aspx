@@ -16,6 +16,32 @@
 </ItemTemplate>
 </asp:Repeater>
 <asp:Button ID="btnSub" runat="server" Text="交卷" OnClick="btnSub_Click" />
+<span id="left"></span>
+<script type="text/javascript">
+// 把第 qid 题的当前答案（选中的选项、各框的文字，以逗号连接）交给 Answer.ashx
+function GetAnswer(pid, qid) {
+    var call = "GetAnswer('" + pid + "','" + qid + "'", inputs = document.querySelectorAll("input,textarea"), ans = [];
+    for (var i = 0; i < inputs.length; i++) {
+        var el = inputs[i];
+        if ((el.getAttribute("onclick") || el.getAttribute("onblur") || "").indexOf(call) == 0 && (!/radio|checkbox/.test(el.type) || el.checked))
+            ans.push(el.value);
+    }
+    var xhr = new XMLHttpRequest();
+    xhr.open("POST", "Answer.ashx");
+    xhr.setRequestHeader("Content-Type", "application/x-www-form-urlencoded");
+    xhr.send("qid=" + qid + "&answer=" + encodeURIComponent(ans.join(",")));
+}
+// 倒计时到 hfTimes，时间到时交卷一次
+var end = new Date(document.getElementById("hfTimes").value), done = <%= IsPostBack ? "true" : "false" %>;
+setInterval(function () {
+    var s = Math.max(0, Math.floor((end - new Date()) / 1000));
+    document.getElementById("left").innerHTML = "剩余时间：" + Math.floor(s / 60) + " 分 " + s % 60 + " 秒";
+    if (s == 0 && !done) {
+        done = true;
+        document.getElementById("btnSub").click();
+    }
+}, 1000);
+</script>
 </form>
 </body>
 </html>
