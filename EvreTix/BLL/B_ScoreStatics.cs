@@ -20,5 +20,16 @@ namespace EvreTix.BLL
         {
             return SqlHelper.ExecuteTable("SELECT * FROM ScoreStatics WHERE PaperID=@p0 ORDER BY ID", paperId);
         }
+        /// <summary>
+        /// 全部成绩记录，带会员名 UserName
+        /// </summary>
+        public DataTable Select_All()
+        {
+            return SqlHelper.ExecuteTable("SELECT s.*, u.UserName FROM ScoreStatics s LEFT JOIN Users u ON u.UserID=s.UserID ORDER BY s.ID");
+        }
+        public int DeleteByGroupID(int groupId)
+        {
+            return SqlHelper.ExecuteNonQuery("DELETE FROM ScoreStatics WHERE GroupID=@p0", groupId);
+        }
     }
 }

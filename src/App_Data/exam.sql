@@ -20,7 +20,7 @@ INSERT INTO Exam_Sys_Questions VALUES
 (8,'三个进程可以同时打印。','',3,3,6);
 INSERT INTO Exam_Sys_Papers VALUES(1,'操作系统期末考试',3,60);
 INSERT INTO Paper_Questions VALUES(1,1,1,2,1),(2,1,2,3,1),(3,1,3,1,1),(4,1,4,2,1),(5,1,5,10,1),(6,1,6,12,1);
-INSERT INTO Course VALUES(1,'操作系统');
+INSERT INTO Course VALUES(1,'操作系统课程');
 INSERT INTO ScoreStatics VALUES(1,1,1,1,1,'','',NULL),(2,2,1,1,1,'','','2026-12-01 10:00:00'),(3,2,1,1,1,'','','2026-12-02 10:00:00'),(4,3,1,1,1,'','','2026-12-03 10:00:00');
 INSERT INTO Users VALUES(1,'student','E10ADC3949BA59ABBE56E057F20F883E');
 INSERT INTO Admins VALUES(1,'admin','E10ADC3949BA59ABBE56E057F20F883E');
