@@ -5,7 +5,7 @@ rm -f src/App_Data/exam.db
 set -m
 ./start.sh &
 pid=$!
-for i in $(seq 90); do
+for i in $(seq 300); do
     curl -sf -o /dev/null -m 60 http://127.0.0.1:8080/User/Questions/ExamGuide.aspx && break
     sleep 1
 done
