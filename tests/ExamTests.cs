@@ -11,10 +11,9 @@ public class ExamTests
 {
     Site site = new Site();
 
-    string OpenPaper()
+    string OpenPaper(string password = "123456")
     {
-        site.Get("User/Questions/ExamDetail.aspx?ID=1&sid=1");
-        return site.Post("txtName", "student", "txtPwd", "123456", "btnLogin", "登录");
+        return site.Open("User/Questions/ExamDetail.aspx?ID=1&sid=1", "student", password);
     }
 
     void Answer(string qid, string answer)
@@ -25,9 +24,7 @@ public class ExamTests
     [Fact]
     public void MemberLogin()
     {
-        Assert.Contains("id=\"txtName\"", site.Get("User/Questions/ExamDetail.aspx?ID=1&sid=1"));
-        Assert.Contains("ReturnUrl=", site.Uri.Query);
-        Assert.Contains("用户名或密码错误", site.Post("txtName", "student", "txtPwd", "wrong", "btnLogin", "登录"));
+        Assert.Contains("用户名或密码错误", OpenPaper("wrong"));
         Assert.Contains("操作系统期末考试", site.Post("txtName", "student", "txtPwd", "123456", "btnLogin", "登录"));
         Assert.EndsWith("ExamDetail.aspx?ID=1&sid=1", site.Uri.PathAndQuery);
     }

@@ -9,10 +9,9 @@ public class ManageTests
 {
     Site site = new Site();
 
-    string List(string query)
+    string List(string query, string password = "123456")
     {
-        site.Get("manage/Question/ScoreStatics.aspx" + query);
-        return site.Post("txtName", "admin", "txtPwd", "123456", "btnLogin", "登录");
+        return site.Open("manage/Question/ScoreStatics.aspx" + query, "admin", password);
     }
 
     string RecordIds()
@@ -23,9 +22,7 @@ public class ManageTests
     [Fact]
     public void AdminLogin()
     {
-        Assert.Contains("id=\"txtName\"", site.Get("manage/Question/ScoreStatics.aspx"));
-        Assert.Contains("ReturnUrl=", site.Uri.Query);
-        Assert.Contains("用户名或密码错误", site.Post("txtName", "admin", "txtPwd", "wrong", "btnLogin", "登录"));
+        Assert.Contains("用户名或密码错误", List("", "wrong"));
         Assert.Contains("name=\"item\"", site.Post("txtName", "admin", "txtPwd", "123456", "btnLogin", "登录"));
     }
 

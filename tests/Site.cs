@@ -42,6 +42,15 @@ public class Site
             form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
         return Send(Client.PostAsync(Uri, new FormUrlEncodedContent(form)));
     }
+    /// <summary>
+    /// 打开要登录的页面：它转到登录页，在那里用给出的名字和密码登录
+    /// </summary>
+    public string Open(string page, string name, string password)
+    {
+        Assert.Contains("id=\"txtName\"", Get(page));
+        Assert.Contains("ReturnUrl=", Uri.Query);
+        return Post("txtName", name, "txtPwd", password, "btnLogin", "登录");
+    }
     string Send(Task<HttpResponseMessage> request)
     {
         HttpResponseMessage response = request.Result;
