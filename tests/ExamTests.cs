@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using EvreTix.BLL;
+using EvreTix.Components;
 using EvreTix.Model;
 using Xunit;
 
@@ -11,9 +12,9 @@ public class ExamTests
 {
     Site site = new Site();
 
-    string OpenPaper(string password = "123456")
+    string OpenPaper(string password = "123456", int sid = 1)
     {
-        return site.Open("User/Questions/ExamDetail.aspx?ID=1&sid=1", "student", password);
+        return site.Open("User/Questions/ExamDetail.aspx?ID=1&sid=" + sid, "student", password);
     }
 
     void Answer(string qid, string answer)
@@ -39,6 +40,7 @@ public class ExamTests
         Assert.Equal(3, Regex.Matches(html, "type='radio' id='Sel1\\d' name='Selrd1'").Count);
         Assert.Equal(4, Regex.Matches(html, "type='checkbox' id='Sel2\\d' name='Selcb2'").Count);
         Assert.Equal(2, Regex.Matches(html, "name='Selrds3'").Count);
+        Assert.Contains("id='Sel32' name='Selrds3'", html);
         Assert.Equal(2, Regex.Matches(html, "name='Seltxt4\\d'").Count);
         Assert.Contains("<textarea id='Sel51'", html);
         Assert.Contains("name='Selrd7'", html);
@@ -49,15 +51,27 @@ public class ExamTests
     [Fact]
     public void AnswersAreHandedIn()
     {
-        OpenPaper();
+        OpenPaper(sid: 3);
         Answer("1", "A");
         Answer("2", "A,C");
         Answer("4", "中央处理器,随机存取存储器");
         Answer("1", "B");
         Assert.Contains("交卷成功！", site.Post("btnSub", "交卷"));
-        M_ScoreStatics mod = new B_ScoreStatics().GetSelect(1);
+        Assert.Equal("", new B_ScoreStatics().GetSelect(1).Answer);
+        M_ScoreStatics mod = new B_ScoreStatics().GetSelect(3);
         Assert.Equal("2:A,C|4:中央处理器,随机存取存储器|1:B", mod.Answer);
         Assert.True(mod.ExamTime > DateTime.Now.AddMinutes(-1));
+    }
+
+    [Fact]
+    public void AnotherMembersRecordIsLeftAlone()
+    {
+        SqlHelper.ExecuteNonQuery("UPDATE ScoreStatics SET UserID=2 WHERE ID=1");
+        OpenPaper();
+        Answer("1", "A");
+        Assert.DoesNotContain("交卷成功", site.Post("btnSub", "交卷"));
+        M_ScoreStatics mod = new B_ScoreStatics().GetSelect(1);
+        Assert.Equal("", mod.QuestionIDs + mod.Answer);
     }
 
     [Fact]

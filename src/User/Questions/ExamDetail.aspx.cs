@@ -87,7 +87,7 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
             }
             
             M_ScoreStatics mod = bstatics.GetSelect(DataConverter.CLng(hfSid.Value));
-            if (mod != null && mod.ID > 0)
+            if (mod != null && mod.ID > 0 && mod.UserID == DataConverter.CLng(Session["UserID"]))
             {
                 List<int> nlist = new List<int>();
                 string[] idArr = mod.QuestionIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -156,7 +156,7 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
                     case 3://判断
                         str = mod.p_Content + "\n<div align='left'>"
                             + "<input type='radio' id='Sel" + id + "1' name='Selrds" + id + "' value='0' onclick=\"GetAnswer('" + myid + "','" + id + "','this.value')\"/>错误"
-                            + "&nbsp;<input type='radio' id='Sel" + id + "1' name='Selrds" + id + "' value='1' onclick=\"GetAnswer('" + myid + "','" + id + "','this.value')\" />正确</div>";
+                            + "&nbsp;<input type='radio' id='Sel" + id + "2' name='Selrds" + id + "' value='1' onclick=\"GetAnswer('" + myid + "','" + id + "','this.value')\" />正确</div>";
                         break;
                     case 4: //填空题
                         text = "";
@@ -197,8 +197,8 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
             DataTable dt = bstatics.Select_PaperId(id);
             if (dt == null || dt.Rows.Count == 0)
                 return;
-            M_ScoreStatics mod = bstatics.GetSelect(DataConverter.CLng(dt.Rows[0]["id"]));
-            if (mod != null && mod.ID > 0 && Session["ans"]!=null)
+            M_ScoreStatics mod = bstatics.GetSelect(DataConverter.CLng(hfSid.Value));
+            if (mod != null && mod.ID > 0 && mod.UserID == DataConverter.CLng(Session["UserID"]) && Session["ans"]!=null)
             {
                 mod.Answer = Session["ans"].ToString();
                 mod.ExamTime = DateTime.Now;
