@@ -35,7 +35,7 @@ public class ManageTests
         html = site.Get("manage/Question/ScoreStatics.aspx?CurrentPage=2&txtPage=1");
         Assert.Single(Regex.Matches(html, "name=\"item\""));
         Assert.Contains(new DateTime(2026, 12, 1, 10, 0, 0).ToString(), html);
-        Assert.Contains("<span id=\"Nowpage\">2</span>/<span id=\"PageSize\">4</span>", html);
+        Assert.Contains("<span id=\"Nowpage\">2</span>/<span id=\"PageCount\">4</span>", html);
     }
 
     [Fact]

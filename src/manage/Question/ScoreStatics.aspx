@@ -12,8 +12,8 @@
 </ItemTemplate></asp:Repeater>
 </table>
 共 <asp:Label ID="Allnum" runat="server" /> 条
-<asp:Label ID="Toppage" runat="server" /> <asp:Label ID="Nextpage" runat="server" /> <asp:Label ID="Downpage" runat="server" /> <asp:Label ID="Endpage" runat="server" />
-第 <asp:Label ID="Nowpage" runat="server" />/<asp:Label ID="PageSize" runat="server" /> 页，每页
+<asp:Label ID="Toppage" runat="server" /> <asp:Label ID="Prevpage" runat="server" /> <asp:Label ID="Nextpage" runat="server" /> <asp:Label ID="Endpage" runat="server" />
+第 <asp:Label ID="Nowpage" runat="server" />/<asp:Label ID="PageCount" runat="server" /> 页，每页
 <asp:TextBox ID="txtPage" runat="server" AutoPostBack="true" OnTextChanged="txtPage_TextChanged" Width="30" /> 条，转到
 <asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged" /> 页
 <asp:Button ID="Button3" runat="server" Text="删除选中" OnClick="Button3_Click" />

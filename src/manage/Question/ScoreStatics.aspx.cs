@@ -87,33 +87,33 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         Repeater1.DataSource = objPds;
         Repeater1.DataBind();
         Allnum.Text = Cll.DefaultView.Count.ToString();
-        int DownCurrentPage;
-        int UpCurrentPage;
+        int PrevCurrentPage;
+        int NextCurrentPage;
         int TotalNumber = objPds.PageCount;
         int AbsoluteCurrentPage = objPds.CurrentPageIndex;
-        DownCurrentPage = CurrentPage - 1;
-        UpCurrentPage = CurrentPage + 1;
+        PrevCurrentPage = CurrentPage - 1;
+        NextCurrentPage = CurrentPage + 1;
         int showNum = TotalNumber;
         if (TotalNumber <= CurrentPage)
         {
-            UpCurrentPage = TotalNumber;
-            Downpage.Enabled = false;
-        }
-        else
-            Downpage.Enabled = true;
-        if (DownCurrentPage <= 0)
-        {
-            DownCurrentPage = 0;
+            NextCurrentPage = TotalNumber;
             Nextpage.Enabled = false;
         }
         else
             Nextpage.Enabled = true;
+        if (PrevCurrentPage <= 0)
+        {
+            PrevCurrentPage = 0;
+            Prevpage.Enabled = false;
+        }
+        else
+            Prevpage.Enabled = true;
         //首页控件 
         Toppage.Text = "<a href=?Currentpage=0&txtPage=" + objPds.PageSize + ">首页</a>";
-        Nextpage.Text = "<a href=?Currentpage=" + DownCurrentPage.ToString() + "&txtPage=" + objPds.PageSize + " >上一页</a>";
+        Prevpage.Text = "<a href=?Currentpage=" + PrevCurrentPage.ToString() + "&txtPage=" + objPds.PageSize + " >上一页</a>";
 
         //下一页
-        Downpage.Text = "<a href=?Currentpage=" + UpCurrentPage.ToString() + "&txtPage=" + objPds.PageSize + " >下一页</a>";
+        Nextpage.Text = "<a href=?Currentpage=" + NextCurrentPage.ToString() + "&txtPage=" + objPds.PageSize + " >下一页</a>";
 
         //尾页
         Endpage.Text = "<a href=?Currentpage=" + showNum.ToString() + "&txtPage=" + objPds.PageSize + " >尾页</a>";
@@ -121,7 +121,7 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         Nowpage.Text = CurrentPage.ToString();
 
         //返回总页数
-        PageSize.Text = TotalNumber.ToString(); ;
+        PageCount.Text = TotalNumber.ToString(); ;
 
         //返回每页记录数
         txtPage.Text = objPds.PageSize.ToString();
