@@ -9,7 +9,7 @@ namespace EvreTix.Common
         /// <summary>
         /// 后台访问规则：appSetting AccessIP 列有地址（逗号分隔）时，其他地址的请求得到 403
         /// </summary>
-        public static void AccessRulo()
+        public static void AccessRule()
         {
             string ips = ConfigurationManager.AppSettings["AccessIP"];
             HttpContext context = HttpContext.Current;

@@ -11,11 +11,11 @@ using EvreTix.BLL;
 public partial class User_Questions_TreeNode : System.Web.UI.Page
 {
     protected B_Exam_Sys_Questions bq = new B_Exam_Sys_Questions();
-    private B_Exam_Class cll = new B_Exam_Class();
+    private B_Exam_Class bclass = new B_Exam_Class();
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        DataTable ds = cll.GetSelectByC_ClassId(0);
+        DataTable dt = bclass.GetSelectByC_ClassId(0);
         TreeNode newNode = new TreeNode();
         newNode.Value = "0";
         newNode.Text = "我的课程";
@@ -23,9 +23,9 @@ public partial class User_Questions_TreeNode : System.Web.UI.Page
         tvNav.Nodes.Add(newNode);
         tvNav.ExpandDepth = 2;
         newNode.SelectAction = TreeNodeSelectAction.Expand;
-        if (ds != null)
+        if (dt != null)
         {
-            foreach (DataRow dr in ds.Rows)
+            foreach (DataRow dr in dt.Rows)
             {
                 TreeNode node = new TreeNode();
                 node.Value = dr["C_Id"].ToString();
@@ -49,7 +49,7 @@ public partial class User_Questions_TreeNode : System.Web.UI.Page
     public void InitTreeNode(TreeNodeCollection Nds, int ParentID)
     {
         TreeNode node;
-        DataTable dt = cll.GetSelectByC_ClassId(ParentID);
+        DataTable dt = bclass.GetSelectByC_ClassId(ParentID);
         foreach (DataRow dr in dt.Rows)
         {
             node = new TreeNode();

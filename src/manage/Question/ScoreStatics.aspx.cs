@@ -20,7 +20,7 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
 
     protected void Page_Load(object sender, System.EventArgs e)
     {
-        EvreTix.Common.function.AccessRulo();
+        EvreTix.Common.function.AccessRule();
         badmin.CheckIsLogin();
         if (!IsPostBack)
         {
@@ -36,9 +36,9 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
             Page_list(dt);
         }
     }
-    public string GetCourse(string course)
+    public string GetCourse(string courseId)
     {
-        int Id = EvreTix.Common.DataConverter.CLng(course);
+        int Id = EvreTix.Common.DataConverter.CLng(courseId);
         string name = "";
         M_Course mod = bcourse.GetSelect(Id);
         if (mod != null && mod.id>0)
@@ -47,9 +47,9 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         }
         return name;
     }
-    public string GetPName(string pName)
+    public string GetPName(string paperId)
     {
-        int Pid = EvreTix.Common.DataConverter.CLng(pName);
+        int Pid = EvreTix.Common.DataConverter.CLng(paperId);
         string name = "";
         M_Exam_Sys_Papers mod = bps.GetSelect(Pid);
         if (mod !=null && mod.id > 0)
@@ -58,7 +58,7 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         }
         return name;
     }
-    public void Page_list(DataTable Cll)
+    public void Page_list(DataTable dt)
     {
         int CurrentPage;
         int pageindex = 0;
@@ -73,7 +73,7 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         CurrentPage = pageindex;
         if (CurrentPage <= 0) CurrentPage = 1;
         PagedDataSource objPds = new PagedDataSource();
-        objPds.DataSource = Cll.DefaultView;
+        objPds.DataSource = dt.DefaultView;
         objPds.AllowPaging = true;
         if (Request.QueryString["txtPage"] != null && Request.QueryString["txtPage"] != "")//对URL地址进行检查，如果不空，说明直接在地址栏中修改页数，以地址栏传进来的参数为准。 
         {
@@ -86,7 +86,7 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         objPds.CurrentPageIndex = CurrentPage - 1;
         Repeater1.DataSource = objPds;
         Repeater1.DataBind();
-        Allnum.Text = Cll.DefaultView.Count.ToString();
+        Allnum.Text = dt.DefaultView.Count.ToString();
         int PrevCurrentPage;
         int NextCurrentPage;
         int TotalNumber = objPds.PageCount;
