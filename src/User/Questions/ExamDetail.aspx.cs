@@ -40,7 +40,7 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
             string time = "";
             if (System.Web.HttpContext.Current.Request.Cookies["Time"] != null && System.Web.HttpContext.Current.Request.Cookies["Time"]["ExamTime" + mod.id] != null)
             {
-                time = System.Web.HttpContext.Current.Request.Cookies["Time"]["ExamTime" + mod.id].ToString();
+                time = System.Web.HttpContext.Current.Request.Cookies["Time"]["ExamTime" + mod.id];
             }
             hfTimes.Value = DataConverter.CDate(time).AddMinutes(mod.p_UseTime).ToString();
             hfSid.Value = Request.QueryString["sid"];
@@ -96,8 +96,8 @@ public partial class User_Questions_ExamDetail : System.Web.UI.Page
                         if (!nlist.Contains(DataConverter.CLng(idArr[i])))
                             nlist.Add(DataConverter.CLng(idArr[i]));
                 foreach (DataRow dr in dt.Rows)
-                    if (!nlist.Contains(DataConverter.CLng(dr["p_ID"].ToString())))
-                        nlist.Add(DataConverter.CLng(dr["p_ID"].ToString()));
+                    if (!nlist.Contains(DataConverter.CLng(dr["p_ID"])))
+                        nlist.Add(DataConverter.CLng(dr["p_ID"]));
                 string qid = "";
                 foreach (int num in nlist)
                     qid += num.ToString() + ","; 

@@ -42,7 +42,7 @@ public partial class User_Questions_TreeNode : System.Web.UI.Page
                 node.ToolTip = dr["C_ClassName"].ToString();
                 node.Target = "main_right";
                 newNode.ChildNodes.Add(node);
-                InitTreeNode(node.ChildNodes, EvreTix.Common.DataConverter.CLng(dr["C_Id"].ToString()));
+                InitTreeNode(node.ChildNodes, EvreTix.Common.DataConverter.CLng(dr["C_Id"]));
             }
         }
     }

@@ -90,10 +90,8 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         int PrevCurrentPage;
         int NextCurrentPage;
         int TotalNumber = objPds.PageCount;
-        int AbsoluteCurrentPage = objPds.CurrentPageIndex;
         PrevCurrentPage = CurrentPage - 1;
         NextCurrentPage = CurrentPage + 1;
-        int showNum = TotalNumber;
         if (TotalNumber <= CurrentPage)
         {
             NextCurrentPage = TotalNumber;
@@ -116,12 +114,12 @@ public partial class manage_Question_ScoreStatics : System.Web.UI.Page
         Nextpage.Text = "<a href=?Currentpage=" + NextCurrentPage.ToString() + "&txtPage=" + objPds.PageSize + " >下一页</a>";
 
         //尾页
-        Endpage.Text = "<a href=?Currentpage=" + showNum.ToString() + "&txtPage=" + objPds.PageSize + " >尾页</a>";
+        Endpage.Text = "<a href=?Currentpage=" + TotalNumber.ToString() + "&txtPage=" + objPds.PageSize + " >尾页</a>";
         //返回页索引数 
         Nowpage.Text = CurrentPage.ToString();
 
         //返回总页数
-        PageCount.Text = TotalNumber.ToString(); ;
+        PageCount.Text = TotalNumber.ToString();
 
         //返回每页记录数
         txtPage.Text = objPds.PageSize.ToString();
